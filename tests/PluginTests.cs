@@ -35,5 +35,21 @@ namespace ModelReplacement.Tests
             Assert.Equal("G_RFIEID", ModelReplacementAPI.PutOnSuit("twin").replacementModel.name);
             Assert.Null(ModelReplacementAPI.PutOnSuit("Orange suit"));
         }
+
+        [Fact]
+        public void SuitGetsNoModelBeforeTheBundleIsLoaded()
+        {
+            Chainloader.StartPlugin(typeof(Plugin));
+            var bundle = Assets.MainAssetBundle;
+            Assets.MainAssetBundle = null;
+            try
+            {
+                Assert.Null(ModelReplacementAPI.PutOnSuit("g_rfieId").replacementModel);
+            }
+            finally
+            {
+                Assets.MainAssetBundle = bundle;
+            }
+        }
     }
 }
