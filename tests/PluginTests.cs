@@ -11,12 +11,14 @@ namespace ModelReplacement.Tests
         [Fact]
         public void PluginStartsLoadsTheBundleOnceAndLogs()
         {
+            var console = Console.Out;
             var output = new StringWriter();
             Console.SetOut(output);
             Assets.MainAssetBundle = null;
             Chainloader.StartPlugin(typeof(Plugin));
             var bundle = Assets.MainAssetBundle;
             Assets.PopulateAssets();
+            Console.SetOut(console);
 
             Assert.Same(bundle, Assets.MainAssetBundle);
             Assert.Contains("ModelReplacement.g_rfieId", output.ToString());
