@@ -43,8 +43,7 @@ namespace ModelReplacement {
         protected override GameObject LoadAssetsAndReturnModel() {
             // Asset names are matched case-insensitively, so this lowercase name can match an
             // asset stored with different casing.
-            string assetDir = "" + "g_rfieid";
-            return Assets.MainAssetBundle?.LoadAsset<GameObject>(assetDir);
+            return Assets.MainAssetBundle?.LoadAsset<GameObject>("g_rfieid");
         }
     }
 }

@@ -16,8 +16,7 @@ namespace ModelReplacement
         /// </summary>
         protected override GameObject LoadAssetsAndReturnModel()
         {
-            string assetDir = "" + "g_rfieid";
-            return Assets.MainAssetBundle.LoadAsset<GameObject>(assetDir);
+            return Assets.MainAssetBundle.LoadAsset<GameObject>("g_rfieid");
         }
 
     }
